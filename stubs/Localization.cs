@@ -83,8 +83,14 @@ public class JsonStringLocalizer(LocalizationResource resource, Dictionary<(stri
             : resource.BaseTypes.Select(type => factory.Create(type)[name]).FirstOrDefault(found => !found.ResourceNotFound)
                 ?? new LocalizedString(name, name, resourceNotFound: true);
 
-    public LocalizedString this[string name, params object[] arguments] =>
-        new(name, string.Format(this[name].Value, arguments), this[name].ResourceNotFound);
+    public LocalizedString this[string name, params object[] arguments]
+    {
+        get
+        {
+            var found = this[name];
+            return new(name, string.Format(found.Value, arguments), found.ResourceNotFound);
+        }
+    }
 
     public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) => throw new NotSupportedException();
 }

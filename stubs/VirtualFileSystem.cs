@@ -12,8 +12,5 @@ public class AbpVirtualFileSystemOptions
 
 public class VirtualFileSetList : List<IFileProvider>
 {
-    public void AddEmbedded<T>()
-    {
-        Add(new ManifestEmbeddedFileProvider(typeof(T).Assembly));
-    }
+    public void AddEmbedded<T>() => Add(new ManifestEmbeddedFileProvider(typeof(T).Assembly));
 }
