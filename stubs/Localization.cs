@@ -1,7 +1,6 @@
 /*
  * Stand-in for Volo.Abp.Localization (not served here): JSON-text resources as IStringLocalizer.
  */
-using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text.Json;
 using Microsoft.Extensions.Localization;
@@ -50,25 +49,21 @@ public class LocalizationResource(string defaultCultureName)
 public class JsonStringLocalizerFactory(IOptions<AbpLocalizationOptions> localization, IOptions<AbpVirtualFileSystemOptions> files)
     : IStringLocalizerFactory, ISingletonDependency
 {
-    private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
-
     public IStringLocalizer Create(Type resourceSource)
     {
-        return _localizers.GetOrAdd(resourceSource, type =>
+        var resource = localization.Value.Resources[resourceSource];
+        var texts = new Dictionary<(string, string), string>();
+        foreach (var file in resource.JsonFolders.SelectMany(folder => files.Value.FileSets.SelectMany(set => set.GetDirectoryContents(folder))))
         {
-            var resource = localization.Value.Resources[type];
-            var texts = new Dictionary<(string, string), string>();
-            foreach (var file in resource.JsonFolders.SelectMany(folder => files.Value.FileSets.SelectMany(set => set.GetDirectoryContents(folder))))
+            using var stream = file.CreateReadStream();
+            using var json = JsonDocument.Parse(stream);
+            var culture = json.RootElement.GetProperty("culture").GetString()!;
+            foreach (var text in json.RootElement.GetProperty("texts").EnumerateObject())
             {
-                using var json = JsonDocument.Parse(file.CreateReadStream());
-                var culture = json.RootElement.GetProperty("culture").GetString()!;
-                foreach (var text in json.RootElement.GetProperty("texts").EnumerateObject())
-                {
-                    texts[(culture, text.Name)] = text.Value.GetString()!;
-                }
+                texts[(culture, text.Name)] = text.Value.GetString()!;
             }
-            return new JsonStringLocalizer(resource, texts, this);
-        });
+        }
+        return new JsonStringLocalizer(resource, texts, this);
     }
 
     public IStringLocalizer Create(string baseName, string location) => throw new NotSupportedException();
