@@ -1,6 +1,7 @@
 /*
  * Stand-in for Volo.Abp.Localization (not served here): JSON-text resources as IStringLocalizer.
  */
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text.Json;
 using Microsoft.Extensions.Localization;
@@ -49,7 +50,11 @@ public class LocalizationResource(string defaultCultureName)
 public class JsonStringLocalizerFactory(IOptions<AbpLocalizationOptions> localization, IOptions<AbpVirtualFileSystemOptions> files)
     : IStringLocalizerFactory, ISingletonDependency
 {
-    public IStringLocalizer Create(Type resourceSource)
+    private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
+
+    public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Read);
+
+    private IStringLocalizer Read(Type resourceSource)
     {
         var resource = localization.Value.Resources[resourceSource];
         var texts = new Dictionary<(string, string), string>();
@@ -74,7 +79,7 @@ public class JsonStringLocalizer(LocalizationResource resource, Dictionary<(stri
 {
     public LocalizedString this[string name] =>
         texts.TryGetValue((CultureInfo.CurrentUICulture.Name, name), out var text) || texts.TryGetValue((resource.DefaultCultureName, name), out text)
-            ? new LocalizedString(name, text)
+            ? new(name, text)
             : resource.BaseTypes.Select(type => factory.Create(type)[name]).FirstOrDefault(found => !found.ResourceNotFound)
                 ?? new LocalizedString(name, name, resourceNotFound: true);
 
